@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
+using System.Drawing;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -108,6 +110,55 @@ namespace iPresent_It.Tests
 			Assert.Equal("ENTERED-KEY", new Settings().ProductKey);
 		}
 
+		[Fact]
+		public void CreatingWithoutAKeyKeepsSixSlidesAfterOK()
+		{
+			Open();
+			string deck = Pptx("deck.v2.pptx", 8, 9144000, 6858000);
+			Call("addPresentation", new object[] { new[] { deck } });
+
+			Answer("OK");
+			Create();
+
+			// Dots in the file name become dashes in the slide folder's name.
+			string[] slides = Slides("deck-v2");
+			Assert.Equal(6, slides.Length);
+			Assert.All(slides, slide => Assert.Equal(new Size(1024, 768), SlideSize(slide)));
+			Assert.True(Directory.Exists(Path.Combine(saveFolder, "deck-v2")));
+			Assert.False(Directory.Exists(Path.Combine(Path.GetTempPath(), "deck-v2")));
+			Assert.Equal(File.GetLastWriteTime(deck), new Settings().modDates[0]);
+		}
+
+		[Fact]
+		public void CreatingWithNothingSelectedConvertsEveryFileAtTheOptimizedSize()
+		{
+			Open();
+			Call("addPresentation", new object[] { new[] { Pptx("wide.pptx", 1, 12192000, 6858000), Pptx("square.pptx", 1, 9144000, 6858000) } });
+			Control<CheckBox>("checkBox1").Checked = true;
+			Call("presentationList_KeyPress", List, new KeyPressEventArgs((char)27));
+
+			Answer("OK");
+			Create();
+
+			Assert.Equal(new Size(2560, 1440), SlideSize(Slides("wide").Single()));
+			Assert.Equal(new Size(2048, 1536), SlideSize(Slides("square").Single()));
+		}
+
+		[Fact]
+		public void CancellingTheEvaluationWritesNothing()
+		{
+			Open();
+			string deck = Pptx("deck.pptx", 2, 9144000, 6858000);
+			Call("addPresentation", new object[] { new[] { deck } });
+
+			Answer("Cancel");
+			Create();
+
+			Assert.False(Directory.Exists(Path.Combine(saveFolder, "deck")));
+			Assert.Empty(Slides("deck"));
+			Assert.NotEqual(File.GetLastWriteTime(deck), new Settings().modDates[0]);
+		}
+
 		private ListBox List
 		{
 			get { return Control<ListBox>("presentationList"); }
@@ -131,6 +182,53 @@ namespace iPresent_It.Tests
 			return path;
 		}
 
+		/// <summary>
+		/// Writes a .pptx of the given slide size in EMU whose slides hold their own numbers.
+		/// </summary>
+		private string Pptx(string name, int slides, long width, long height)
+		{
+			const string p = "http://schemas.openxmlformats.org/presentationml/2006/main";
+			const string a = "http://schemas.openxmlformats.org/drawingml/2006/main";
+			string path = Path.Combine(folder, name);
+			using (ZipArchive zip = new ZipArchive(File.Create(path), ZipArchiveMode.Create))
+			{
+				Write(zip, "ppt/presentation.xml", "<p:presentation xmlns:p='" + p + "'><p:sldSz cx='" + width + "' cy='" + height + "'/></p:presentation>");
+				for (int i = 1; i <= slides; i++)
+				{
+					Write(zip, "ppt/slides/slide" + i + ".xml", "<p:sld xmlns:p='" + p + "' xmlns:a='" + a + "'><a:t>Slide " + i + "</a:t></p:sld>");
+				}
+			}
+			return path;
+		}
+
+		private static void Write(ZipArchive zip, string entry, string xml)
+		{
+			using (StreamWriter writer = new StreamWriter(zip.CreateEntry(entry).Open()))
+			{
+				writer.Write(xml);
+			}
+		}
+
+		/// <summary>
+		/// The slides written for a presentation, in name order. Form1 saves each one as
+		/// saveFolder + "\" + name + "\SlideNNNN.jpg". Under Mono, MONO_IOMAP does not reach
+		/// System.Drawing's Image.Save, which hands that path to libgdiplus as it is, so each slide
+		/// is a file of that literal name beside the save folder, not inside the slide folder.
+		/// </summary>
+		private string[] Slides(string name)
+		{
+			return Directory.GetFiles(folder).Where(f => f.StartsWith(saveFolder + "\\" + name + "\\")).OrderBy(f => f).ToArray();
+		}
+
+		private static Size SlideSize(string slide)
+		{
+			// Bitmap opens the file through libgdiplus too, so the literal name is found.
+			using (Bitmap image = new Bitmap(slide))
+			{
+				return image.Size;
+			}
+		}
+
 		private void Open()
 		{
 			form = new Form1();
@@ -146,6 +244,21 @@ namespace iPresent_It.Tests
 		private object Call(string method, params object[] args)
 		{
 			return typeof(Form1).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+		}
+
+		/// <summary>
+		/// Clicks Create and waits, keeping the window responsive, until the run has ended.
+		/// </summary>
+		private void Create()
+		{
+			Control<Button>("create").PerformClick();
+			Thread worker = (Thread)typeof(Form1).GetField("worker", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			while (worker.IsAlive)
+			{
+				Application.DoEvents();
+				Thread.Sleep(20);
+			}
+			Application.DoEvents();
 		}
 
 		/// <summary>
