@@ -1125,8 +1125,9 @@ namespace iPresent_It
 					string tmpDirOut = Path.GetTempPath() + oName;
 
 					// A copy of the picture shown before conversion. It is put back once the
-					// presentation is done.
-					Bitmap image1 = new Bitmap(this.curr_slide.Image);
+					// presentation is done. The copy is made on the UI thread, after the updates
+					// still queued there, since UpdateUI disposes each slide that it replaces.
+					Bitmap image1 = (Bitmap)Invoke(new Func<Bitmap>(() => new Bitmap(this.curr_slide.Image)));
 					firstImage = true;
 
 					try
