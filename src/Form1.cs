@@ -365,10 +365,11 @@ namespace iPresent_It
 			}
 
 			// HD mode check
-			if (((double)src.Width / (double)src.Height) >= 1.4)
+			if (((double)Math.Max(src.Width, src.Height) / (double)Math.Min(src.Width, src.Height)) >= 1.4)
 			{
-				// A ratio of 1.4 or more counts as wide. 16:9 is about 1.78 and is wide, 4:3 is
-				// about 1.33 and is not. PPTExport uses the same threshold.
+				// A ratio of the longer side to the shorter of 1.4 or more counts as wide, lying
+				// (16:9) or standing (9:16). 16:9 is about 1.78 and is wide, 4:3 is about 1.33 and
+				// is not. PPTExport uses the same threshold.
 				HD = true;
 				if (!mySettings.disable_scaling)
 				{
@@ -1229,8 +1230,12 @@ namespace iPresent_It
 
 					// Read directory
 					string[] oFile = Directory.GetFiles(tmpDirOut);
-					// Without a valid key only the first six files that GetFiles returns are kept,
-					// for example 6 of 40. A deck with six or fewer slides passes through whole.
+					// GetFiles returns the files in no fixed order, and exported names are not
+					// padded (Slide1 ... Slide10). The names differ only in their number, so the
+					// shorter name comes first, then names of one length in character order.
+					System.Array.Sort(oFile, (a, b) => a.Length != b.Length ? a.Length.CompareTo(b.Length) : string.CompareOrdinal(a, b));
+					// Without a valid key only the first six slides are kept, for example 6 of 40.
+					// A deck with six or fewer slides passes through whole.
 					if (!lic)
 					{
 						// Prune the number of slides if demo

@@ -122,7 +122,7 @@ namespace iPresent_It.Tests
 
 			// Dots in the file name become dashes in the slide folder's name.
 			string[] slides = Slides("deck-v2");
-			Assert.Equal(6, slides.Length);
+			Assert.Equal(Enumerable.Range(1, 6).Select(i => "Slide000" + i + ".jpg"), slides.Select(slide => slide.Substring(slide.LastIndexOf('\\') + 1)));
 			Assert.All(slides, slide => Assert.Equal(new Size(1024, 768), SlideSize(slide)));
 			Assert.True(Directory.Exists(Path.Combine(saveFolder, "deck-v2")));
 			Assert.False(Directory.Exists(Path.Combine(Path.GetTempPath(), "deck-v2")));
@@ -142,6 +142,18 @@ namespace iPresent_It.Tests
 
 			Assert.Equal(new Size(2560, 1440), SlideSize(Slides("wide").Single()));
 			Assert.Equal(new Size(2048, 1536), SlideSize(Slides("square").Single()));
+		}
+
+		[Fact]
+		public void CreatingATallSlideshowUsesTheTallWideCanvas()
+		{
+			Open();
+			Call("addPresentation", new object[] { new[] { Pptx("tall.pptx", 1, 6858000, 12192000) } });
+
+			Answer("OK");
+			Create();
+
+			Assert.Equal(new Size(720, 1280), SlideSize(Slides("tall").Single()));
 		}
 
 		[Fact]
