@@ -98,14 +98,13 @@ namespace Acrobat
 		/// </summary>
 		public bool CopyToClipboard(AcroRect rect, short nXOrigin, short nYOrigin, short nZoom)
 		{
-			using (Bitmap page = new Bitmap((rect.right - rect.Left) * nZoom / 100, (rect.bottom - rect.Top) * nZoom / 100))
+			// The clipboard keeps the bitmap, so it is not disposed here.
+			Bitmap page = new Bitmap((rect.right - rect.Left) * nZoom / 100, (rect.bottom - rect.Top) * nZoom / 100);
+			using (Graphics g = Graphics.FromImage(page))
 			{
-				using (Graphics g = Graphics.FromImage(page))
-				{
-					g.Clear(Color.White);
-				}
-				Clipboard.SetImage(page);
+				g.Clear(Color.White);
 			}
+			Clipboard.SetImage(page);
 			return true;
 		}
 	}
