@@ -98,6 +98,21 @@ namespace iPresent_It.Tests
 		}
 
 		[Fact]
+		public void ChoosingTheSaveFolderSavesItAndShowsItsName()
+		{
+			string chosen = Path.Combine(folder, "Slideshows");
+			Directory.CreateDirectory(chosen);
+			Open();
+			Control<FolderBrowserDialog>("chooseFolderDialog").SelectedPath = chosen;
+
+			Answer("OK");
+			Control<Button>("choose_folder").PerformClick();
+
+			Assert.Equal("Slideshows", Control<Button>("choose_folder").Text);
+			Assert.Equal(chosen, new Settings().saveFolder);
+		}
+
+		[Fact]
 		public void RegisterSavesTheKeyToTheSettings()
 		{
 			Open();
