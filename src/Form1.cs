@@ -1289,7 +1289,7 @@ namespace iPresent_It
 						// slide order when sorted by name.
 						currFile = currFile.Substring(currFile.IndexOfAny(numGroup));
 
-						string fName = subDirOut + fileName(null, int.Parse(currFile));
+						string fName = (subDirOut + fileName(null, int.Parse(currFile))).Replace('\\', Path.DirectorySeparatorChar);
 
 						try
 						{

@@ -137,9 +137,8 @@ namespace iPresent_It.Tests
 
 			// Dots in the file name become dashes in the slide folder's name.
 			string[] slides = Slides("deck-v2");
-			Assert.Equal(Enumerable.Range(1, 6).Select(i => "Slide000" + i + ".jpg"), slides.Select(slide => slide.Substring(slide.LastIndexOf('\\') + 1)));
+			Assert.Equal(Enumerable.Range(1, 6).Select(i => "Slide000" + i + ".jpg"), slides.Select(Path.GetFileName));
 			Assert.All(slides, slide => Assert.Equal(new Size(1024, 768), SlideSize(slide)));
-			Assert.True(Directory.Exists(Path.Combine(saveFolder, "deck-v2")));
 			Assert.False(Directory.Exists(Path.Combine(Path.GetTempPath(), "deck-v2")));
 			Assert.Equal(File.GetLastWriteTime(deck), new Settings().modDates[0]);
 		}
@@ -182,7 +181,6 @@ namespace iPresent_It.Tests
 			Create();
 
 			Assert.False(Directory.Exists(Path.Combine(saveFolder, "deck")));
-			Assert.Empty(Slides("deck"));
 			Assert.NotEqual(File.GetLastWriteTime(deck), new Settings().modDates[0]);
 		}
 
@@ -237,19 +235,15 @@ namespace iPresent_It.Tests
 		}
 
 		/// <summary>
-		/// The slides written for a presentation, in name order. Form1 saves each one as
-		/// saveFolder + "\" + name + "\SlideNNNN.jpg". Under Mono, MONO_IOMAP does not reach
-		/// System.Drawing's Image.Save, which hands that path to libgdiplus as it is, so each slide
-		/// is a file of that literal name beside the save folder, not inside the slide folder.
+		/// The slides written in the presentation's folder under the save folder, in name order.
 		/// </summary>
 		private string[] Slides(string name)
 		{
-			return Directory.GetFiles(folder).Where(f => f.StartsWith(saveFolder + "\\" + name + "\\")).OrderBy(f => f).ToArray();
+			return Directory.GetFiles(Path.Combine(saveFolder, name)).OrderBy(f => f).ToArray();
 		}
 
 		private static Size SlideSize(string slide)
 		{
-			// Bitmap opens the file through libgdiplus too, so the literal name is found.
 			using (Bitmap image = new Bitmap(slide))
 			{
 				return image.Size;
