@@ -415,7 +415,7 @@ namespace iPresent_It
 					// Portrait
 					using (Graphics gScaled = Graphics.FromImage(destPortraitHD))
 					{
-						Brush brushBlack = new SolidBrush(Color.Black);
+						Brush brushBlack = Brushes.Black;
 						if (!mySettings.disable_scaling)
 						{
 							// iPod 1:1
@@ -440,7 +440,7 @@ namespace iPresent_It
 					// Landscape
 					using (Graphics gScaled = Graphics.FromImage(destHD))
 					{
-						Brush brushBlack = new SolidBrush(Color.Black);
+						Brush brushBlack = Brushes.Black;
 						if (!mySettings.disable_scaling)
 						{
 							// iPod 1:1
@@ -506,7 +506,7 @@ namespace iPresent_It
 					// Portrait
 					using (Graphics gScaled = Graphics.FromImage(destPortrait))
 					{
-						Brush brushBlack = new SolidBrush(Color.Black);
+						Brush brushBlack = Brushes.Black;
 						if (!mySettings.disable_scaling)
 						{
 							// iPod 1:1
@@ -529,7 +529,7 @@ namespace iPresent_It
 					// Landscape
 					using (Graphics gScaled = Graphics.FromImage(dest))
 					{
-						Brush brushBlack = new SolidBrush(Color.Black);
+						Brush brushBlack = Brushes.Black;
 						if (!mySettings.disable_scaling)
 						{
 							// iPod 1:1
@@ -1127,9 +1127,9 @@ namespace iPresent_It
 
 					// A copy of the picture shown before conversion. It is put back once the
 					// presentation is done. The copy is made on the UI thread, after the updates
-					// still queued there, since UpdateUI disposes each slide that it replaces.
-					Bitmap image1 = (Bitmap)Invoke(new Func<Bitmap>(() => new Bitmap(this.curr_slide.Image)));
-					firstImage = true;
+					// still queued there, since UpdateUI disposes each slide that it replaces. The
+					// flag that UpdateUI reads is reset there too.
+					Bitmap image1 = (Bitmap)Invoke(new Func<Bitmap>(() => { firstImage = true; return new Bitmap(this.curr_slide.Image); }));
 
 					try
 					{
