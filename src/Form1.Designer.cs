@@ -261,7 +261,7 @@ namespace iPresent_It
 			this.addPresentationDialog.Filter = "Presentation Files (*.ppt, *.pptx, *.pdf)|*.ppt; *.pptx; *.pdf";
 			this.addPresentationDialog.Multiselect = true;
 			this.addPresentationDialog.Title = "Select Presentations to Add";
-			this.addPresentationDialog.FileOk += new System.ComponentModel.CancelEventHandler(this.openFileDialog1_FileOk);
+			this.addPresentationDialog.FileOk += new System.ComponentModel.CancelEventHandler(this.addPresentationDialog_FileOk);
 			// 
 			// add_button
 			// 

@@ -260,7 +260,7 @@ namespace iPresent_It
 			presentationList.EndUpdate();
 		}
 
-		private void openFileDialog1_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
+		private void addPresentationDialog_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			addPresentation(((OpenFileDialog)sender).FileNames);
 		}
