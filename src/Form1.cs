@@ -244,10 +244,10 @@ namespace iPresent_It
 				{
 					// The stored date is one day earlier than the file's, so a newly added file
 					// draws in bold as changed until it has been converted.
-					DateTime d1 = File.GetLastWriteTime(currFile);
-					d1 = d1.AddDays(-1);
+					DateTime modDate = File.GetLastWriteTime(currFile);
+					modDate = modDate.AddDays(-1);
 					currPresentations.Add(currFile);
-					currModDates.Add(d1);
+					currModDates.Add(modDate);
 					presentationList.Items.Add(currItem);
 					presentationList.SelectedIndex = currPresentations.Count-1;
 					mySettings.presentations = currPresentations;
@@ -703,11 +703,11 @@ namespace iPresent_It
 				if (pdDoc.Open(currPresentations[currPresentation].ToString()))
 				{
 					int nPageCount = pdDoc.GetNumPages();
-					for (int nRepeat = 0; nRepeat < nPageCount; ++nRepeat)
+					for (int nPage = 0; nPage < nPageCount; ++nPage)
 					{
 						// Pages are indexed from 0 here, but files are numbered from 1, so page 0
 						// is saved as Slide0001.jpg.
-						pdPage = (AcroPDPage)pdDoc.AcquirePage(nRepeat);
+						pdPage = (AcroPDPage)pdDoc.AcquirePage(nPage);
 						AcroPoint size = (AcroPoint)pdPage.GetSize();
 						AcroRect area = new AcroRectClass();
 						area.Left = 0;
@@ -718,12 +718,12 @@ namespace iPresent_It
 						// without bitmap data on the clipboard is skipped, so no file is written
 						// for it.
 						pdPage.CopyToClipboard(area, 0, 0, 100);
-						System.Windows.Forms.IDataObject i32Result = System.Windows.Forms.Clipboard.GetDataObject();
-						if ((i32Result != null)
-							&& (i32Result.GetDataPresent(System.Windows.Forms.DataFormats.Bitmap)))
+						System.Windows.Forms.IDataObject clipboardData = System.Windows.Forms.Clipboard.GetDataObject();
+						if ((clipboardData != null)
+							&& (clipboardData.GetDataPresent(System.Windows.Forms.DataFormats.Bitmap)))
 						{
-							Bitmap image = (Bitmap)i32Result.GetData(System.Windows.Forms.DataFormats.Bitmap);
-							image.Save(outFile + fileName(null,nRepeat+1), System.Drawing.Imaging.ImageFormat.Jpeg);
+							Bitmap image = (Bitmap)clipboardData.GetData(System.Windows.Forms.DataFormats.Bitmap);
+							image.Save(outFile + fileName(null,nPage+1), System.Drawing.Imaging.ImageFormat.Jpeg);
 							image.Dispose();
 						}
 						// Each page is released before the next one is acquired, so only one page
