@@ -1575,11 +1575,11 @@ namespace iPresent_It
 
 		private void presentationList_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (e.KeyChar == 13) // enter
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				createSlideshows();
 			}
-			else if (e.KeyChar == 27) // escape
+			else if (e.KeyChar == (char)Keys.Escape)
 			{
 				// Batch de-select
 				presentationList.BeginUpdate();

@@ -149,7 +149,7 @@ namespace iPresent_It.Tests
 			Open();
 			Call("addPresentation", new object[] { new[] { Pptx("wide.pptx", 1, 12192000, 6858000), Pptx("square.pptx", 1, 9144000, 6858000) } });
 			Control<CheckBox>("checkBox1").Checked = true;
-			Call("presentationList_KeyPress", List, new KeyPressEventArgs((char)27));
+			Call("presentationList_KeyPress", List, new KeyPressEventArgs((char)Keys.Escape));
 
 			Answer("OK");
 			Create();
