@@ -415,16 +415,15 @@ namespace iPresent_It
 					// Portrait
 					using (Graphics gScaled = Graphics.FromImage(destPortraitHD))
 					{
-						Brush brushBlack = Brushes.Black;
 						if (!mySettings.disable_scaling)
 						{
 							// iPod 1:1
-							gScaled.FillRectangle(brushBlack, 0, 0, 720, 1280);
+							gScaled.FillRectangle(Brushes.Black, 0, 0, 720, 1280);
 						}
 						else
 						{
 							// iPod zoom
-							gScaled.FillRectangle(brushBlack, 0, 0, 1440, 2560);
+							gScaled.FillRectangle(Brushes.Black, 0, 0, 1440, 2560);
 						}
 
 						// The whole source image is stretched into destRect, so its aspect ratio
@@ -440,16 +439,15 @@ namespace iPresent_It
 					// Landscape
 					using (Graphics gScaled = Graphics.FromImage(destHD))
 					{
-						Brush brushBlack = Brushes.Black;
 						if (!mySettings.disable_scaling)
 						{
 							// iPod 1:1
-							gScaled.FillRectangle(brushBlack, 0, 0, 1280, 720);
+							gScaled.FillRectangle(Brushes.Black, 0, 0, 1280, 720);
 						}
 						else
 						{
 							// iPod zoom
-							gScaled.FillRectangle(brushBlack, 0, 0, 2560, 1440);
+							gScaled.FillRectangle(Brushes.Black, 0, 0, 2560, 1440);
 						}
 
 						srcRect.Width = src.Width;
@@ -506,16 +504,15 @@ namespace iPresent_It
 					// Portrait
 					using (Graphics gScaled = Graphics.FromImage(destPortrait))
 					{
-						Brush brushBlack = Brushes.Black;
 						if (!mySettings.disable_scaling)
 						{
 							// iPod 1:1
-							gScaled.FillRectangle(brushBlack, 0, 0, 768, 1024);
+							gScaled.FillRectangle(Brushes.Black, 0, 0, 768, 1024);
 						}
 						else
 						{
 							// iPod zoom
-							gScaled.FillRectangle(brushBlack, 0, 0, 1536, 2048);
+							gScaled.FillRectangle(Brushes.Black, 0, 0, 1536, 2048);
 						}
 
 						srcRect.Width = src.Width;
@@ -529,16 +526,15 @@ namespace iPresent_It
 					// Landscape
 					using (Graphics gScaled = Graphics.FromImage(dest))
 					{
-						Brush brushBlack = Brushes.Black;
 						if (!mySettings.disable_scaling)
 						{
 							// iPod 1:1
-							gScaled.FillRectangle(brushBlack, 0, 0, 1024, 768);
+							gScaled.FillRectangle(Brushes.Black, 0, 0, 1024, 768);
 						}
 						else
 						{
 							// iPod zoom
-							gScaled.FillRectangle(brushBlack, 0, 0, 2048, 1536);
+							gScaled.FillRectangle(Brushes.Black, 0, 0, 2048, 1536);
 						}
 
 						srcRect.Width = src.Width;
@@ -1394,9 +1390,7 @@ namespace iPresent_It
 			{
 				if (file.EndsWith(".pptx") || file.EndsWith(".ppt") || file.EndsWith(".pdf"))
 				{
-					string[] addFiles = new string[1];
-					addFiles[0] = file;
-					addPresentation(addFiles);
+					addPresentation(new string[] { file });
 				}
 			}
 		}
