@@ -131,7 +131,7 @@ namespace iPresent_It
 		}
 
 		private void Form1_Load(object sender, EventArgs e)
-{
+		{
 			progressBar1.Visible = false;
 
 			checkBox1.Checked = mySettings.disable_scaling;
